@@ -5,7 +5,7 @@ using System.IO;
 using System.Windows.Input;
 using Microsoft.Practices.Prism.Commands;
 using Microsoft.Practices.Prism.Events;
-using Microsoft.Practices.Unity;
+using Unity;
 using Zensaro.AnalysisApplication.Infrastructure;
 using Zensaro.WorkflowFramework;
 using System.Collections.Generic;
