@@ -111,7 +111,7 @@ namespace Zensaro.AnalysisApplication.WorkflowDashboard
             {
                 Process.Start("explorer.exe", @"/select, " + "\"" + sender.ModuleInfo.Resultfiles[0] + "\"");
             }
-            else
+            else if (sender.ModuleInfo.Resultfiles.Count > 1)
             {
                 Process.Start("explorer.exe", System.IO.Path.GetDirectoryName(sender.ModuleInfo.Resultfiles[0]));
             }
