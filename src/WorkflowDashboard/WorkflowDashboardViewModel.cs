@@ -143,9 +143,9 @@ namespace Zensaro.AnalysisApplication.WorkflowDashboard
                 dialog.CustomFilters.Add(new FileNameFilter(sender.ModuleInfo.WorkflowFolderName, IxmelorResource.Logextension) { FilterMode = CustomFilterMode.Prefix });
                 dialog.CustomFilters.Add(new FileNameFilter(sender.ModuleInfo.WorkflowFolderName, IxmelorResource.Errorsextension) { FilterMode = CustomFilterMode.Prefix });
                 dialog.ShowEnableOtherLocations = false;
-                bool? DialogResult = dialog.ShowModalDialog(null);
+                bool? dialogResult = dialog.ShowModalDialog(null);
 
-                if (!string.IsNullOrEmpty(dialog.FileName) && DialogResult.Equals(true))
+                if (!string.IsNullOrEmpty(dialog.FileName) && dialogResult.Equals(true))
                 {
                     string file = dialog.FileName;
                     string notepadPath = Environment.SystemDirectory + "\\notepad.exe";
