@@ -113,7 +113,7 @@ namespace Zensaro.AnalysisApplication.WorkflowDashboard
             }
             else if (sender.ModuleInfo.Resultfiles.Count > 1)
             {
-                Process.Start("explorer.exe", System.IO.Path.GetDirectoryName(sender.ModuleInfo.Resultfiles[0]));
+                Process.Start("explorer.exe", Path.GetDirectoryName(sender.ModuleInfo.Resultfiles[0]));
             }
         }
 
