@@ -30,7 +30,7 @@ namespace Zensaro.AnalysisApplication.WorkflowDashboard
         /// <summary>
         ///Workflow setting of 'Status/Log retain for' value
         /// </summary>
-        public string WorkflowRetained {get ; private set;        }
+        public string WorkflowRetained { get; private set; }
 
         /// <summary>
         /// The launched workflows.
@@ -136,7 +136,7 @@ namespace Zensaro.AnalysisApplication.WorkflowDashboard
                 string curFilter = IxmelorResource.LogextensionName;
                  
                 dialog.AddExtension(curFilter, IxmelorResource.Logextension, IxmelorResource.Errorsextension); 
-                        dialog.DefaultFilter = curFilter;
+                dialog.DefaultFilter = curFilter;
                 dialog.InitialDirectory = directoryName;
                 dialog.Multiselect = false;
                 dialog.SpecialFolders = new List<string>() { directoryName };
